@@ -1,0 +1,3 @@
+namespace DevExpress.XtraGrid.Views.Grid {
+	public enum GridMultiSelectMode { RowSelect, CellSelect }
+}

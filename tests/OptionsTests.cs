@@ -22,9 +22,13 @@ public class OptionsTests {
 		if(value is bool) return !(bool)value;
 		return Enum.GetValues(value.GetType()).Cast<object>().Last(v => !v.Equals(value));
 	}
-	// Sets every switch to the other value: one notification keyed on the property's own name,
+	// Sets every setting to another value: one notification keyed on the property's own name,
 	// then none for the same value again.
-	static void AssertEachSwitchNotifies(BaseOptions options) {
+	[Theory]
+	[InlineData(typeof(GridOptionsCustomization)), InlineData(typeof(GridOptionsNavigation))]
+	[InlineData(typeof(GridOptionsSelection)), InlineData(typeof(ColumnViewOptionsView))]
+	public void EachSettingNotifiesOnRealChangesOnly(Type type) {
+		BaseOptions options = (BaseOptions)Activator.CreateInstance(type);
 		List<BaseOptionChangedEventArgs> events = Listen(options);
 		foreach(PropertyInfo p in Serializable(options)) {
 			object old = p.GetValue(options), value = Other(old);
@@ -39,22 +43,6 @@ public class OptionsTests {
 			p.SetValue(options, value);
 			Assert.Single(events);
 		}
-	}
-	[Fact]
-	public void CustomizationSwitchesNotifyOnRealChangesOnly() {
-		AssertEachSwitchNotifies(new GridOptionsCustomization());
-	}
-	[Fact]
-	public void NavigationSwitchesNotifyOnRealChangesOnly() {
-		AssertEachSwitchNotifies(new GridOptionsNavigation());
-	}
-	[Fact]
-	public void SelectionSettingsNotifyOnRealChangesOnly() {
-		AssertEachSwitchNotifies(new GridOptionsSelection());
-	}
-	[Fact]
-	public void ViewSettingsNotify() {
-		AssertEachSwitchNotifies(new ColumnViewOptionsView());
 	}
 	[Fact]
 	public void ShowFilterPanelModeRejectsUndefinedValueWithoutChange() {

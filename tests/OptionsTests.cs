@@ -39,7 +39,6 @@ public class OptionsTests {
 			Assert.Equal(old, e.OldValue);
 			Assert.Equal(value, e.NewValue);
 			Assert.Equal(value, p.GetValue(options));
-			if(p.Name == "AnimationType") continue; // raises even for an equal value, left as it is
 			p.SetValue(options, value);
 			Assert.Single(events);
 		}

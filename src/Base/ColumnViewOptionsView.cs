@@ -62,6 +62,7 @@ namespace DevExpress.XtraGrid.Views.Base {
 		public GridAnimationType AnimationType {
 			get { return animationType; } 
 			set {
+				if(AnimationType == value) return;
 				object oldValue = AnimationType;
 				animationType = value;
 				OnChanged(new BaseOptionChangedEventArgs("AnimationType", oldValue, AnimationType));

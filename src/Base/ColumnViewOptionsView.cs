@@ -49,8 +49,8 @@ namespace DevExpress.XtraGrid.Views.Base {
 			set {
 				// Rejects an integer cast to ShowFilterPanelMode that names no member, and throws
 				// before any state changes.
-				if(System.Enum.IsDefined(typeof(ShowFilterPanelMode), value) == false)
-					throw new System.ComponentModel.InvalidEnumArgumentException("value", (int)value, typeof(ShowFilterPanelMode));
+				if(Enum.IsDefined(typeof(ShowFilterPanelMode), value) == false)
+					throw new InvalidEnumArgumentException("value", (int)value, typeof(ShowFilterPanelMode));
 				if(ShowFilterPanelMode == value)
 					return;
 				ShowFilterPanelMode oldValue = ShowFilterPanelMode;

@@ -63,7 +63,7 @@ namespace DevExpress.XtraGrid.Views.Base {
 			get { return animationType; } 
 			set {
 				if(AnimationType == value) return;
-				object oldValue = AnimationType;
+				GridAnimationType oldValue = AnimationType;
 				animationType = value;
 				OnChanged(new BaseOptionChangedEventArgs("AnimationType", oldValue, AnimationType));
 			}
